@@ -5,7 +5,8 @@ namespace PCDLRN.Example
 
     /// <summary>
     /// Attaches handlers to the application's events, has the stand-in host raise them, and prints
-    /// what each handler hears as handlers are detached and attached again.
+    /// what each handler hears as handlers are detached and attached again, and after the events are
+    /// disposed.
     /// </summary>
     internal static class Program
     {
@@ -43,7 +44,10 @@ namespace PCDLRN.Example
             Step("Attach the first handler again");
             events.OnStartExecution += first;
             RaiseBoth();
-            events.OnStartExecution -= first;
+
+            Step("Dispose the events with the first handler still attached");
+            ((IDisposable)events).Dispose();
+            RaiseBoth();
         }
 
         private static void Step(string text)

@@ -17,8 +17,8 @@ namespace PCDLRN
 
         /// <summary>
         /// One entry per successful add, kept in add order and shared by all events. `Init` creates
-        /// it together with `m_ConnectionPoint`, and the last remove sets both back to null. Every
-        /// remove reads this field first to decide whether there is anything to withdraw.
+        /// it together with `m_ConnectionPoint`, and the last remove or `Dispose` sets both back to
+        /// null. Every remove reads this field first to decide whether there is anything to withdraw.
         /// </summary>
         private System.Collections.ArrayList m_aEventSinkHelpers;
 
@@ -2367,11 +2367,24 @@ namespace PCDLRN
         }
 
         /// <summary>
-        /// Only suppresses finalization. Registered sinks, their cookies and the connection point
-        /// are left as they are. Subscriptions end through the remove accessors.
+        /// Withdraws every sink still registered, releases the connection point and suppresses
+        /// finalization. As after the last remove, the next add looks the connection point up again.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IApplicationEvents_SinkHelper helper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
 

@@ -66,6 +66,19 @@ namespace PCDLRN.Tests
         }
 
         [Fact]
+        public void DisposingWithdrawsEveryHandlerAndReleasesTheConnectionPoint()
+        {
+            host.Events.OnStartExecution += Heard;
+            host.Events.OnEndExecution += Heard;
+
+            ((IDisposable)host.Events).Dispose();
+            Assert.Equal(0, host.Connections);
+            Assert.False(host.ConnectionPointHeld);
+            Assert.Equal(0, Raise());
+            ((IDisposable)host.Events).Dispose();
+        }
+
+        [Fact]
         public void AHandlerAttachedTwiceIsHeardTwiceAndMustBeDetachedTwice()
         {
             host.Events.OnStartExecution += Heard;
