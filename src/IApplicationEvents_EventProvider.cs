@@ -39,7 +39,7 @@ namespace PCDLRN
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             // Passed by ref because `FindConnectionPoint` takes the interface ID as a ref
             // parameter. A local copy is built on each call.
-            System.Guid eventsGuid = new System.Guid(new byte[] { 7, 142, 32, 187, 143, 199, 211, 17, 145, 183, 0, 192, 79, 121, 99, 39 });
+            System.Guid eventsGuid = typeof(IApplicationEvents).GUID;
             // The result lands in a local first. The field is assigned only after the call has
             // returned without throwing.
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
