@@ -63,10 +63,10 @@ namespace PCDLRN
         /// because the COM side receives them as raw integers.
         /// </summary>
         PCD_CLEARPLANE = 90,
-        PCD_INCREMENT = 0x5b,
-        PCD_CIRCULAR = 0x5c,
-        PCD_POINT = 0x5d,
-        PCD_ROTAB = 0x5e
+        PCD_INCREMENT = 91,
+        PCD_CIRCULAR = 92,
+        PCD_POINT = 93,
+        PCD_ROTAB = 94
     }
 
     /// <summary>
